@@ -1,37 +1,42 @@
 using System;
+using System.Linq;
+using System.Net.NetworkInformation;
 
 namespace MIVEFEN.WindowsPlugins.ConnectivityPlugin
 {
     public class Connectivity
     {
         /// <summary>
-        /// Never invoked here, because Register adds no listener.
+        /// Told "Connected" or "Disconnected" on each network change after Register.
         /// </summary>
         public static Action<string> onConnectionChanged;
 
         public static void Register()
         {
+            NetworkChange.NetworkAddressChanged += NetworkInformationOnNetworkStatusChanged;
         }
 
         // Call this when your plugin is no longer needed (typically Dispose method)
         public static void Deregister()
         {
+            NetworkChange.NetworkAddressChanged -= NetworkInformationOnNetworkStatusChanged;
         }
 
         /// <summary>
-        /// Has an empty body and nothing shown subscribes it.
+        /// Passes each network change on to onConnectionChanged.
         /// </summary>
-        private void NetworkInformationOnNetworkStatusChanged(object sender)
+        private static void NetworkInformationOnNetworkStatusChanged(object sender, EventArgs e)
         {
+            onConnectionChanged?.Invoke(isConnected() ? "Connected" : "Disconnected");
         }
 
         /// <summary>
-        /// Always returns false, as do the Wifi, Mobile and Fast checks, so callers must treat
-        /// every connection as absent.
+        /// True when an interface other than loopback or a tunnel is up.
         /// </summary>
         public static bool isConnected()
         {
             bool retVal = false;
+            retVal = NetworkInterface.GetIsNetworkAvailable();
 
             return retVal;
         }
@@ -39,6 +44,7 @@ namespace MIVEFEN.WindowsPlugins.ConnectivityPlugin
         public static bool isConnectedWifi()
         {
             bool retVal = false;
+            retVal = isUp(n => n.NetworkInterfaceType == NetworkInterfaceType.Wireless80211);
 
             return retVal;
         }
@@ -46,6 +52,7 @@ namespace MIVEFEN.WindowsPlugins.ConnectivityPlugin
         public static bool isConnectedMobile()
         {
             bool retVal = false;
+            retVal = isUp(n => n.NetworkInterfaceType == NetworkInterfaceType.Wwanpp || n.NetworkInterfaceType == NetworkInterfaceType.Wwanpp2);
 
             return retVal;
         }
@@ -53,8 +60,14 @@ namespace MIVEFEN.WindowsPlugins.ConnectivityPlugin
         public static bool isConnectedFast()
         {
             bool retVal = false;
+            retVal = isUp(n => n.NetworkInterfaceType != NetworkInterfaceType.Loopback && n.Speed >= 256000);
 
             return retVal;
+        }
+
+        private static bool isUp(Func<NetworkInterface, bool> kind)
+        {
+            return NetworkInterface.GetAllNetworkInterfaces().Any(n => n.OperationalStatus == OperationalStatus.Up && kind(n));
         }
     }
 }
